@@ -14,7 +14,7 @@ using NUnit.Framework;
 namespace Noxçiyn_Doşam.Tests {
     [TestFixture]
     public class frmMainTests {
-        static readonly int port = FreePort();
+        static readonly int port = FreePort(); // the stand-in update server's, set as the program's HTTP proxy
         List<string> boxes;
         DialogResult reply;
         Timer answerer;
@@ -26,7 +26,7 @@ namespace Noxçiyn_Doşam.Tests {
             reply = DialogResult.OK;
             answerer = new Timer { Interval = 50 };
             answerer.Tick += delegate {
-                foreach (Form box in new List<Form>(Application.OpenForms.Cast<Form>()))
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToList())
                     if (!(box is frmMain) && box.Visible && box.DialogResult == DialogResult.None) {
                         boxes.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                         box.DialogResult = reply;
