@@ -183,7 +183,7 @@ namespace Noxçiyn_Doşam.Tests {
         // The stand-in update server on a loopback port, reached as the program's HTTP proxy.
         static void Serve(string version, Action check) {
             Process server = Process.Start(new ProcessStartInfo("python3") {
-                Arguments = string.Join(" ", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update_server.py"),
+                Arguments = string.Format("\"{0}\" {1} \"{2}\" {3}", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update_server.py"),
                     version, typeof(frmMain).Assembly.Location, port),
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             try {
