@@ -91,18 +91,25 @@ namespace Noxçiyn_Doşam {
 
         bool fDWN(string fr, string st)
         {
-            WebRequest w = WebRequest.Create(fr);
-            w.Credentials = CredentialCache.DefaultCredentials;
-            WebResponse wr = w.GetResponse();
-            Console.WriteLine(((HttpWebResponse)wr).StatusDescription);
-            Stream se = wr.GetResponseStream();
-            using (FileStream fs = File.Create(st))
+            try
             {
-                se.CopyTo(fs);
+                WebRequest w = WebRequest.Create(fr);
+                w.Credentials = CredentialCache.DefaultCredentials;
+                using (WebResponse wr = w.GetResponse())
+                {
+                    Console.WriteLine(((HttpWebResponse)wr).StatusDescription);
+                    using (Stream se = wr.GetResponseStream())
+                    using (FileStream fs = File.Create(st))
+                    {
+                        se.CopyTo(fs);
+                    }
+                }
+                return true;
             }
-            se.Close();
-            wr.Close();
-            return true;
+            catch
+            {
+                return false;
+            }
         }
 
         private void frmMain_Load(object sender, EventArgs e) {

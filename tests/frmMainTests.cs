@@ -174,17 +174,22 @@ namespace Noxçiyn_Doşam.Tests {
         }
 
         [Test]
-        public void UpdateCheckWithoutAnAnswerShowsTheError() {
+        public void UpdateCheckWithoutAnAnswerOrTheFileShowsTheError() {
             Open();
             Get<ToolStripMenuItem>("karlayaqqarToolStripMenuItem").PerformClick();
             Assert.AreEqual(new[] { "Програма Карлаякхкхуш Г1алат Даьлла" }, boxes);
+            boxes.Clear();
+            reply = DialogResult.Yes;
+            Serve("9.0.0.0", Get<ToolStripMenuItem>("karlayaqqarToolStripMenuItem").PerformClick, "missing.exe");
+            Assert.AreEqual(new[] { "Сайтан Т1ехь Соьлла а, Керла Верси Ю! Чуозая оьший?", "Програма Карлаякхкхуш Г1алат Даьлла" }, boxes);
+            Assert.IsTrue(form.Enabled);
         }
 
         // The stand-in update server on a loopback port, reached as the program's HTTP proxy.
-        static void Serve(string version, Action check) {
+        static void Serve(string version, Action check, string file = null) {
             Process server = Process.Start(new ProcessStartInfo("python3") {
                 Arguments = string.Format("\"{0}\" {1} \"{2}\" {3}", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/update_server.py"),
-                    version, typeof(frmMain).Assembly.Location, port),
+                    version, file ?? typeof(frmMain).Assembly.Location, port),
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             try {
                 server.StandardOutput.ReadLine();
