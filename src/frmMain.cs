@@ -251,6 +251,8 @@ namespace Noxçiyn_Doşam {
                         {
                             MessageBox.Show("Програма Карлаякхкхар Буьззина Кхиамца Чекхдаьлла", "Нохчийн Дошам Карлаякхкхар", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             File.WriteAllText(Application.StartupPath + @"\updater.cmd",
+                                "cd /d \"%~dp0\"\n" +
+                                "timeout /t 2 /nobreak >nul\n" +
                                 "del \"noxchiyn_dosham.exe\"\n" +
                                 "ren noxchiyn_dosham_new.exe noxchiyn_dosham.exe\n" +
                                 "Start noxchiyn_dosham.exe\n" +
