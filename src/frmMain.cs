@@ -66,7 +66,7 @@ namespace Noxçiyn_Doşam {
                     hww1.Referer = referer;
                 }
                 byte[] bytes = Encoding.ASCII.GetBytes(postData);
-                hww1.ContentLength = (long)bytes.Length;
+                hww1.ContentLength = bytes.Length;
                 using (Stream os = hww1.GetRequestStream())
                 {
                     os.Write(bytes, 0, bytes.Length);
