@@ -52,26 +52,26 @@ namespace Noxçiyn_Doşam {
         {
             try
             {
-                HttpWebRequest hww1 = (HttpWebRequest)
+                HttpWebRequest request = (HttpWebRequest)
                 WebRequest.Create(url);
-                hww1.AllowAutoRedirect = true;
-                hww1.Method = "POST";
-                hww1.UserAgent =
+                request.AllowAutoRedirect = true;
+                request.Method = "POST";
+                request.UserAgent =
 "Mozilla/4.0 (compatible; MSIE 7.0;" +
 " Windows NT 5.1; .NET CLR 3.0.04506.648;)";
-                hww1.ContentType =
+                request.ContentType =
                     "application/x-www-form-urlencoded; charset=UTF-8";
                 if (!string.IsNullOrEmpty(referer))
                 {
-                    hww1.Referer = referer;
+                    request.Referer = referer;
                 }
                 byte[] bytes = Encoding.ASCII.GetBytes(postData);
-                hww1.ContentLength = bytes.Length;
-                using (Stream os = hww1.GetRequestStream())
+                request.ContentLength = bytes.Length;
+                using (Stream os = request.GetRequestStream())
                 {
                     os.Write(bytes, 0, bytes.Length);
                 }
-                using (HttpWebResponse resp = (HttpWebResponse)hww1.GetResponse())
+                using (HttpWebResponse resp = (HttpWebResponse)request.GetResponse())
                 {
                     using (Stream responseStream = resp.GetResponseStream())
                     {
@@ -236,14 +236,14 @@ namespace Noxçiyn_Doşam {
         }
 
         private void karlayaqqarToolStripMenuItem_Click(object sender, EventArgs e) {
-            string ret1 = SendPost("http://dictionary.example/dosham/updater.php", "pr1=" + Application.ProductVersion, "http://dictionary.example");
-            if (!string.IsNullOrEmpty(ret1))
+            string version = SendPost("http://dictionary.example/dosham/updater.php", "pr1=" + Application.ProductVersion, "http://dictionary.example");
+            if (!string.IsNullOrEmpty(version))
             {
-                if (Application.ProductVersion != ret1)
+                if (Application.ProductVersion != version)
                 {
-                    DialogResult result1 = MessageBox.Show("Сайтан Т1ехь Соьлла а, Керла Верси Ю! Чуозая оьший?",
+                    DialogResult result = MessageBox.Show("Сайтан Т1ехь Соьлла а, Керла Верси Ю! Чуозая оьший?",
                 "Нохчийн Дошам Карлаякхкхар", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
-                    if (result1 == DialogResult.Yes)
+                    if (result == DialogResult.Yes)
                     {
                         // Download New One
                         this.Enabled = false;
