@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace Noxçiyn_Doşam {
     public partial class frmMain : Form {
-        List<string> cdf;
+        List<string> translations;
         int i;
         string a, b;
 
@@ -29,14 +29,14 @@ namespace Noxçiyn_Doşam {
 
         bool LoadDosh() {
             string Tempo = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            cdf = new List<string>();
+            translations = new List<string>();
             try
             {
                 GetFileFromRes("rus-nox.ccc", Tempo + @"\rus-nox.ccc");
                 foreach(string line in File.ReadAllLines(Tempo + @"\rus-nox.ccc", Encoding.GetEncoding(1251)))
                 {
                     lstDosh.Items.Add(line.Split('$')[0]);
-                    cdf.Add(line.Split('$')[1]);
+                    translations.Add(line.Split('$')[1]);
                 }
             }
             catch { }
@@ -134,7 +134,7 @@ namespace Noxçiyn_Doşam {
         private void listBox1_SelectedIndexChanged(object sender, EventArgs e) {
             try
             {
-                lblDesc.Text = cdf[lstDosh.SelectedIndex];
+                lblDesc.Text = translations[lstDosh.SelectedIndex];
             }
             catch { }
         }
